@@ -42,4 +42,9 @@ namespace PreviewLayoutManager
         /// </summary>
         void ShowPageContainingControl(Control control, bool setAsStartIndex);
     }
+
+    public class CurrentPageChangedEventArgs : EventArgs
+    {
+        public int CurrentPageNumber { get; set; }
+    }
 }
