@@ -10,7 +10,7 @@ namespace PreviewLayoutManager
     /// </summary>
     public interface IControlLayoutPanel
     {
-        System.Collections.Generic.List<Control> ControlList { get; }
+        List<Control> ControlList { get; }
         void AddRange(IEnumerable<Control> controls);
 
         void SetPreviewLayout(PreviewLayout previewLayout, Control controlInView);
