@@ -31,7 +31,7 @@ namespace PreviewLayoutManager
         public void SetPreviewLayout(PreviewLayout previewLayout, Control controlInView)
         {
             this.previewLayout = previewLayout;
-            PreviewLayoutCapacity = (int)previewLayout / ((int)previewLayout > 32 ? 10 : 1);
+            PreviewLayoutCapacity = (int)previewLayout / (previewLayout > PreviewLayout.ThirtyTwo ? 10 : 1);
             ShowPageContainingControl(controlInView, false);
         }
 
